@@ -1,0 +1,28 @@
+using System.Data;
+using Model;
+using DAL;
+namespace BLL
+{
+    public class dept
+    {
+        private DAL.dept depp = new DAL.dept();
+        public bool insert(Model.dept ddep)
+        {
+            return depp.insert(ddep);
+        }
+
+        public bool update(Model.dept ddep, string olddept)
+        {
+            return depp.update(ddep, olddept);
+        }
+
+        public bool delete(string ddep)
+        {
+            return depp.delete(ddep);
+        }
+        public DataTable select(string strWhere)
+        {
+            return depp.select(strWhere);
+        }
+    }
+}

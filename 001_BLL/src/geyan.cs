@@ -1,0 +1,26 @@
+using System.Data;
+using Models;
+using MODEL;
+using DAL;
+namespace BLL
+{
+    public class geyan
+    {
+        private DAL.geyan gy = new DAL.geyan();
+        public bool insert(MODEL.geyan mg)
+        {
+            return gy.insert(mg);
+        }
+
+        public bool delete(string mg)
+        {
+            return gy.delete(mg);
+        }
+
+
+        public DataTable select(string strWhere)
+        {
+            return gy.select(strWhere);
+        }
+    }
+}

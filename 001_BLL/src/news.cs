@@ -1,0 +1,24 @@
+using System.Data;
+using MODEL;
+using DAL;
+namespace BLL
+{
+    public class news
+    {
+       private DAL.news dn = new DAL.news();
+       public bool insert(MODEL.news neww)
+       {
+           return dn.insert(neww);
+       }
+
+       public bool delete(string neww)
+       {
+           return dn.delete(neww);
+       }
+
+       public DataTable select(string strWhere)
+       {
+           return dn.select(strWhere);
+       }
+    }
+}

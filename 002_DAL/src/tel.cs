@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DAL
+{
+    public class tel
+    {
+        public bool insert(Model.tel Dep)
+        {
+            string sql = "insert into T_Tel  values (@txname,@txmember,@txuser,@txintro)";
+            List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", Dep.txname));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txmember", Dep.txmember));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txuser", Dep.txuser));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txintro", Dep.txintro));
+            return DBUtility.SQLHelper.Execute(sql, lt);
+        }
+
+        public bool update(Model.tel Dep, string oldtxname)
+        {
+            string sql = "update T_Tel set txname=@txname,txmember=@txmember,txuser=@txuser,txintro=@txintro where txname=@oldtxname";
+            List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", Dep.txname));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txmember", Dep.txmember));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txuser", Dep.txuser));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txintro", Dep.txintro));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@oldtxname", oldtxname));
+            return DBUtility.SQLHelper.Execute(sql, lt);
+        }
+
+        public bool delete(string txname)
+        {
+            string sql = "delete from T_Tel where txname=@txname";
+            List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", txname));
+            return DBUtility.SQLHelper.Execute(sql, lt);
+        }
+
+        public System.Data.DataTable select(string strWhere)
+        {
+            string sql = "select * from T_Tel";
+            if (strWhere != "")
+            {
+                sql += " where " + strWhere;
+            }
+            return DBUtility.SQLHelper.GetDataTable(sql);
+        }
+    }
+}

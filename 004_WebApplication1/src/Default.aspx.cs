@@ -1,0 +1,32 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace WebApplication1
+{
+    public partial class _Default : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void Btn_Login_Click(object sender, EventArgs e)
+        {
+            BLL.Users user = new BLL.Users();
+            System.Data.DataTable Holiday = user.select("");
+            for (int i = 0; i < Holiday.Rows.Count; i++)
+            {
+                if (Text_User.Text == Holiday.Rows[i][1].ToString())
+                {
+                    if (Text_Pwd.Text == Holiday.Rows[i][2].ToString())
+                    {
+                        Response.Redirect("main.aspx"+"?user="+Text_User.Text);
+
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace WebApplication1
+{
+    public partial class Regist
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.TextBox Text_User;
+        protected global::System.Web.UI.WebControls.TextBox Text_Pwd;
+        protected global::System.Web.UI.WebControls.Button Btn_Zhuce;
+    }
+}

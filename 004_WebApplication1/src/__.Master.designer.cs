@@ -1,0 +1,9 @@
+namespace WebApplication1
+{
+    public partial class 模板
+    {
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder head;
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Repeater Repeater1;
+    }
+}

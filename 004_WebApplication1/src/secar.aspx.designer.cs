@@ -1,0 +1,10 @@
+namespace WebApplication1
+{
+    public partial class secar
+    {
+        protected global::System.Web.UI.WebControls.TextBox TextBox2;
+        protected global::System.Web.UI.WebControls.Button Button1;
+        protected global::System.Web.UI.WebControls.GridView gvwDep;
+        protected global::System.Web.UI.WebControls.Button btnAdd;
+    }
+}
