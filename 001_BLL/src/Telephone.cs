@@ -3,7 +3,7 @@ using Model;
 using DAL;
 namespace BLL
 {
-    public class Telephone
+    public class tel
     {
         private DAL.tel dt = new DAL.tel();
         public bool insert(Model.tel mt)

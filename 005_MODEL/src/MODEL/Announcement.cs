@@ -3,7 +3,7 @@ namespace MODEL
     /// <summary>
     /// news公告
     /// </summary>
-    public class Announcement
+    public class news
     {
         /// <summary>
         /// ID

@@ -3,7 +3,7 @@ namespace Model
     /// <summary>
     /// 通讯录
     /// </summary>
-    public class Contact
+    public class tel
     {
         /// <summary>
         /// 姓名

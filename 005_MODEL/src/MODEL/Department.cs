@@ -3,7 +3,7 @@ namespace Model
     /// <summary>
     /// 部门信息
     /// </summary>
-    public class Department
+    public class dept
     {
         /// <summary>
         /// 部门编号

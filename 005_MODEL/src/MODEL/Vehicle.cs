@@ -3,12 +3,12 @@ namespace model
     /// <summary>
     /// Holds only strings; c_stau is free text, so any status check happens outside this class.
     /// </summary>
-    public class Vehicle
+    public class car
     {
         /// <summary>
         /// 汽车ID
         /// </summary>
-        public string CarId;
+        public string c_carID;
         /// <summary>
         /// 汽车类型
         /// </summary>

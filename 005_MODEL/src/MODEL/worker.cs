@@ -24,7 +24,7 @@ namespace model
         /// <summary>
         /// 职位
         /// </summary>
-        public string Position;
+        public string userzhiwei;
         /// <summary>
         /// 学历
         /// </summary>

@@ -10,6 +10,6 @@ namespace Models
         /// <summary>
         /// Kept as a plain string field; this class applies no hashing or format rule.
         /// </summary>
-        public string Password;
+        public string stu_pwd;
     }
 }
