@@ -3,7 +3,7 @@
 # the stand-in; the last line reads "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")/.."
-dotnet build OA.sln -nologo -v q || exit 1
+dotnet build OA.slnx -nologo -v q || exit 1
 work=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 1433 "$work/oa.db" 003_DBUtility/schema.sql > "$work/sqlserver.log" 2>&1 &
 stub=$!
