@@ -24,7 +24,7 @@ namespace WebApplication1
                 Text_User.Text = "";
                 Text_Pwd.Text = "";
                 Response.Write("<script>alert('注册成功！')</script>");
-                Response.Redirect("Login.aspx");
+                Response.Redirect("Default.aspx");
             }
             else
             {

@@ -1,0 +1,31 @@
+using System;
+using Xunit;
+
+namespace Tests
+{
+    public class SiteTests
+    {
+        [Fact]
+        public void ARegisteredUserLogsInAndAWrongPasswordStays()
+        {
+            string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var registered = Browser.Open("Regist.aspx").Post("Btn_Zhuce", "Text_User", user, "Text_Pwd", "mima1");
+            Assert.EndsWith("/Default.aspx", registered.Url.AbsolutePath);
+
+            var loggedIn = registered.Post("bton1", "Text_User", user, "Text_Pwd", "mima1");
+            Assert.Equal("/main.aspx?user=" + user, loggedIn.Url.PathAndQuery);
+
+            var refused = Browser.Open("Default.aspx").Post("bton1", "Text_User", user, "Text_Pwd", "mima2");
+            Assert.Equal("/Default.aspx", refused.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void NewsShowsOnTheHomePage()
+        {
+            string theme = "公告" + Guid.NewGuid().ToString("N");
+            Assert.True(new BLL.news().insert(new MODEL.news { n_theme = theme, n_time = "2026/12/13", n_content = "全体员工下午开会", n_picture = "" }));
+
+            Assert.True(Browser.Open("main.aspx").Shows(theme));
+        }
+    }
+}
