@@ -109,6 +109,7 @@ namespace Tests
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Timeout = 120000;
+            request.AllowAutoRedirect = false;
             if (body != null)
             {
                 request.Method = "POST";
@@ -124,6 +125,13 @@ namespace Tests
             catch (WebException e) when (e.Response != null)
             {
                 response = (HttpWebResponse)e.Response;
+            }
+            string location = response.Headers["Location"];
+            if (location != null)
+            {
+                // Mono's Response.Redirect sends a Chinese page name as raw UTF-8, which a browser reads as such.
+                response.Close();
+                return Send(new Uri(url, Encoding.UTF8.GetString(Encoding.GetEncoding("ISO-8859-1").GetBytes(location))), null);
             }
             using (response)
             using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
