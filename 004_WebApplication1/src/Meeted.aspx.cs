@@ -31,7 +31,7 @@ namespace WebApplication1
                     c++;
                 }
             }
-            if (c>1)
+            if (c != 1)
             {
                 Response.Write("<script>alert('请选择一条会议进行查看！')</script>");
             }
