@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -105,37 +106,28 @@ namespace Tests
             return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
+        // HTTP/1.0 over a socket: Mono's Response.Redirect sends a Chinese page name in Location as raw
+        // UTF-8, which a browser reads as such and Mono's HttpWebRequest mangles.
         static Browser Send(Uri url, string body)
         {
-            var request = (HttpWebRequest)WebRequest.Create(url);
-            request.Timeout = 120000;
-            request.AllowAutoRedirect = false;
-            if (body != null)
+            byte[] content = Encoding.UTF8.GetBytes(body ?? "");
+            string head = (body == null ? "GET " : "POST ") + url.PathAndQuery + " HTTP/1.0\r\nHost: " + url.Authority + "\r\n"
+                + (body == null ? "" : "Content-Type: application/x-www-form-urlencoded\r\nContent-Length: " + content.Length + "\r\n") + "\r\n";
+            var answer = new MemoryStream();
+            using (var client = new TcpClient(url.Host, url.Port))
+            using (var stream = client.GetStream())
             {
-                request.Method = "POST";
-                request.ContentType = "application/x-www-form-urlencoded";
-                byte[] bytes = Encoding.UTF8.GetBytes(body);
-                using (var stream = request.GetRequestStream()) stream.Write(bytes, 0, bytes.Length);
+                stream.ReadTimeout = 120000;
+                byte[] bytes = Encoding.ASCII.GetBytes(head);
+                stream.Write(bytes, 0, bytes.Length);
+                stream.Write(content, 0, content.Length);
+                stream.CopyTo(answer);
             }
-            HttpWebResponse response;
-            try
-            {
-                response = (HttpWebResponse)request.GetResponse();
-            }
-            catch (WebException e) when (e.Response != null)
-            {
-                response = (HttpWebResponse)e.Response;
-            }
-            string location = response.Headers["Location"];
-            if (location != null)
-            {
-                // Mono's Response.Redirect sends a Chinese page name as raw UTF-8, which a browser reads as such.
-                response.Close();
-                return Send(new Uri(url, Encoding.UTF8.GetString(Encoding.GetEncoding("ISO-8859-1").GetBytes(location))), null);
-            }
-            using (response)
-            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
-                return new Browser { Url = response.ResponseUri, Html = reader.ReadToEnd() };
+            string text = Encoding.UTF8.GetString(answer.ToArray());
+            int split = text.IndexOf("\r\n\r\n");
+            var location = Regex.Match(text.Substring(0, split), @"^Location: *(.*?)\r?$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+            if (location.Success) return Send(new Uri(url, location.Groups[1].Value), null);
+            return new Browser { Url = url, Html = text.Substring(split + 4) };
         }
     }
 }
