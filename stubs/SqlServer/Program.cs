@@ -258,7 +258,8 @@ class Session
                 long rows = WriteResult(w, reader);
                 w.Write(Done(done, DoneMore | DoneCount, 0xC1, rows));
             } while (reader.NextResult());
-            w.Write(Done(done, (ushort)(rpc ? DoneMore | DoneCount : DoneCount), 0xC3, Math.Max(reader.RecordsAffected, 0)));
+            int changed = reader.RecordsAffected;
+            w.Write(Done(done, (ushort)((rpc ? DoneMore : 0) | (changed >= 0 ? DoneCount : 0)), 0xC3, Math.Max(changed, 0)));
         }
         catch (Exception e)
         {
