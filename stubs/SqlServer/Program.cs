@@ -213,7 +213,6 @@ class Session
         switch (type)
         {
             case 0xE7: // NVARCHAR
-            case 0xEF: // NCHAR
                 ushort max = r.ReadUInt16();
                 r.ReadBytes(5);
                 if (max != 0xFFFF)
@@ -232,11 +231,8 @@ class Session
                 byte size = r.ReadByte();
                 if (size == 0) return DBNull.Value;
                 if (type == 0x68) return r.ReadByte() != 0;
-                if (type == 0x6F)
-                    return size == 4
-                        ? new DateTime(1900, 1, 1).AddDays(r.ReadUInt16()).AddMinutes(r.ReadUInt16())
-                        : new DateTime(1900, 1, 1).AddDays(r.ReadInt32()).AddMilliseconds(Math.Round(r.ReadUInt32() / 0.3));
-                return size switch { 1 => r.ReadByte(), 2 => r.ReadInt16(), 4 => r.ReadInt32(), _ => (object)r.ReadInt64() };
+                if (type == 0x6F) return new DateTime(1900, 1, 1).AddDays(r.ReadInt32()).AddMilliseconds(Math.Round(r.ReadUInt32() / 0.3));
+                return r.ReadInt32();
             default:
                 throw new NotSupportedException($"The stand-in takes no parameter of TDS type 0x{type:X2}.");
         }
@@ -291,7 +287,7 @@ class Session
         return identity ? $"insert into {m.Groups[1].Value} ({string.Join(", ", columns)}) values" : m.Value;
     }
 
-    enum Kind { Int, Bit, DateTime, Float, Text }
+    enum Kind { Int, Bit, DateTime, Text }
 
     static Kind KindOf(string declared)
     {
@@ -299,7 +295,6 @@ class Session
         if (declared.Contains("int")) return Kind.Int;
         if (declared == "bit") return Kind.Bit;
         if (declared.Contains("date") || declared.Contains("time")) return Kind.DateTime;
-        if (declared is "real" or "float" || declared.StartsWith("decimal") || declared.StartsWith("numeric") || declared.Contains("money")) return Kind.Float;
         return Kind.Text;
     }
 
@@ -327,7 +322,6 @@ class Session
                 case Kind.Int: w.Write(new byte[] { 0x26, 4 }); break;
                 case Kind.Bit: w.Write(new byte[] { 0x68, 1 }); break;
                 case Kind.DateTime: w.Write(new byte[] { 0x6F, 8 }); break;
-                case Kind.Float: w.Write(new byte[] { 0x6D, 8 }); break;
                 default: w.Write(new byte[] { 0xE7, 0xFF, 0xFF }); w.Write(Collation); break;
             }
             w.Write(BVarChar(reader.GetName(i)));
@@ -361,10 +355,6 @@ class Session
                 w.Write((byte)8);
                 w.Write((time.Date - new DateTime(1900, 1, 1)).Days);
                 w.Write((uint)Math.Round(time.TimeOfDay.TotalMilliseconds * 0.3));
-                break;
-            case Kind.Float:
-                w.Write((byte)8);
-                w.Write(Convert.ToDouble(value, invariant));
                 break;
             default:
                 var text = Encoding.Unicode.GetBytes(Convert.ToString(value, invariant));
