@@ -6,13 +6,16 @@ using System.Collections.Generic;
 namespace DBUtility
 { 
     /// <summary>
-    /// These are static helpers over one shared connection field and one shared command field. Each
-    /// call opens conn, runs a command and, except in ExecuteReader, closes it before returning.
+    /// These are static helpers over a connection field and a command field of each thread's own. Each
+    /// call opens conn, runs a command and, except in ExecuteReader when it succeeds, closes it before
+    /// returning.
     /// </summary>
     public class SQLHelper 
     { 
         //连接数据库的字符串, 
+        [ThreadStatic]
         public static System.Data.SqlClient.SqlConnection conn = null; 
+        [ThreadStatic]
         public static System.Data.SqlClient.SqlCommand cmd = null; 
         /// <summary>
         /// This is read once, when the type is first used, from the appSettings key "connstr". If
@@ -30,7 +33,7 @@ namespace DBUtility
         { 
             try 
             { 
-                // Every call builds a new connection and overwrites the shared static field. A
+                // Every call builds a new connection and overwrites this thread's field. A
                 // connection that an earlier caller still holds (for example one behind an open
                 // reader) is no longer reachable through conn.
                 conn = new System.Data.SqlClient.SqlConnection(connstr); 
@@ -84,12 +87,12 @@ namespace DBUtility
                 // passed, with no parameters.
                 System.Data.SqlClient.SqlDataAdapter SDA = new System.Data.SqlClient.SqlDataAdapter(sqlstr, conn); 
                 SDA.Fill(DS); 
-                // Close is reached only on success. When Fill throws, control jumps to the catch
-                // and this line is skipped.
+                // Close is reached here only on success. When Fill throws, the catch closes conn.
                 conn.Close(); 
             } 
             catch(Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -116,6 +119,7 @@ namespace DBUtility
             } 
             catch(Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -141,6 +145,7 @@ namespace DBUtility
             } 
             catch (Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -167,10 +172,12 @@ namespace DBUtility
                 SetCommand(cmd, cmdText, cmdType, cmdParms); 
                 System.Data.SqlClient.SqlDataAdapter SDA = new System.Data.SqlClient.SqlDataAdapter(cmd); 
                 SDA.Fill(DS); 
+                cmd.Parameters.Clear(); 
                 conn.Close(); 
             } 
             catch (Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -199,6 +206,7 @@ namespace DBUtility
             } 
             catch (Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString());
             }
 
@@ -229,6 +237,7 @@ namespace DBUtility
             } 
             catch (Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -248,12 +257,13 @@ namespace DBUtility
                 Init(); 
                 cmd = new System.Data.SqlClient.SqlCommand(cmdText, conn); 
                 // CommandBehavior.CloseConnection ties the connection's lifetime to the reader, so
-                // nothing here closes it and the caller must dispose or close the returned reader
-                // to release it.
+                // only a failure closes it here and the caller must dispose or close the returned
+                // reader to release it.
                 SDR = cmd.ExecuteReader(CommandBehavior.CloseConnection); 
             } 
             catch (Exception ex) 
             {
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -278,9 +288,11 @@ namespace DBUtility
                 // The connection stays open until the caller closes the returned reader, as in the
                 // single-argument overload.
                 SDR = cmd.ExecuteReader(CommandBehavior.CloseConnection); 
+                cmd.Parameters.Clear(); 
             } 
             catch (Exception ex) 
             {
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -306,6 +318,7 @@ namespace DBUtility
             } 
             catch(Exception ex) 
             {
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             }
 
@@ -330,10 +343,12 @@ namespace DBUtility
                 // The result is null when there is no row, and DBNull.Value when the first field
                 // is NULL.
                 result = cmd.ExecuteScalar(); 
+                cmd.Parameters.Clear(); 
                 conn.Close(); 
             } 
             catch(Exception ex) 
             { 
+                if (conn != null) conn.Close(); 
                 throw new Exception(ex.Message.ToString()); 
             } 
             return result; 
@@ -361,13 +376,16 @@ namespace DBUtility
                     cmd.Parameters.Add(lists[i]); 
                 } 
                 cmd.ExecuteNonQuery();
+                // Clearing detaches the caller's parameters, so the same list can be passed again.
+                cmd.Parameters.Clear();
                 conn.Close();
                 return true; 
             } 
             catch (Exception) 
             { 
-                // Any failure, whether from opening, binding or executing, becomes false, and the
-                // exception details are discarded.
+                // Any failure, whether from opening, binding or executing, closes the connection and
+                // becomes false, and the exception details are discarded.
+                if (conn != null) conn.Close(); 
                 return false; 
             } 
         }
@@ -390,8 +408,9 @@ namespace DBUtility
             }
             catch(Exception) 
             { 
-                // Any failure yields null instead of an exception, so callers must check for null
-                // before reading ds.Tables.
+                // Any failure closes the connection and yields null instead of an exception, so
+                // callers must check for null before reading ds.Tables.
+                if (conn != null) conn.Close(); 
                 return null;
             } 
         } 
