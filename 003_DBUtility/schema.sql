@@ -1,5 +1,5 @@
 -- The site's database, run into a new database. Columns stand in the order the code reads them.
-create table T_Users (id int identity(1,1) primary key, stu_user nvarchar(50), stu_pwd nvarchar(50));
+create table T_Users (id int identity(1,1) primary key, stu_user nvarchar(50), stu_pwd nvarchar(100));
 create table T_Meeting (m_autoID int identity(1,1) primary key, m_meetingroom nvarchar(50), m_chargedept nvarchar(50),
     m_topicmeeting nvarchar(100), m_naturemeeting nvarchar(50), m_hostmeeting nvarchar(50),
     m_starttime datetime, m_endtime datetime, m_main nvarchar(1000), m_statemeeting bit, m_isdel bit);

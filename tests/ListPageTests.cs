@@ -59,6 +59,17 @@ namespace Tests
         }
 
         [Fact]
+        public void TheAddPagesOpenedWithoutAKeyAdd()
+        {
+            string key = Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.True(Browser.Open("添加修改部门.aspx").Post("btnAdd", "txtNum", key, "txtNam", "后勤部", "txtInfo", "").Shows("添加成功"));
+            Assert.Equal(1, new BLL.dept().select("deptid='" + key + "'").Rows.Count);
+
+            Assert.True(Browser.Open("添加修改通讯录.aspx").Post("btnAdd", "txtName", key, "txtMember", "后勤", "txtDepart", "办公室", "txtInfro", "").Shows("添加成功"));
+            Assert.Equal(1, new BLL.tel().select("txname='" + key + "'").Rows.Count);
+        }
+
+        [Fact]
         public void AnEmptyNumberAndAnEmployeeNumberOverSixCharactersAreRefused()
         {
             string name = "员工" + Guid.NewGuid().ToString("N");

@@ -39,17 +39,44 @@ namespace Tests
                 Assert.True(Browser.Open(list).Post("Button3").Shows("alert('请选择一条会议进行查看！')"), list);
         }
 
+        // Adds a meeting in the given state through BLL and answers its id.
+        static int Add(string topic, bool held)
+        {
+            var bll = new BLL.T_Meeting();
+            bll.insert(new Models.T_Meeting { m_meetingroom = "多功能厅", m_chargedept = "办公室", m_topicmeeting = topic,
+                m_naturemeeting = "培训", m_hostmeeting = "王五", m_starttime = DateTime.Now, m_endtime = DateTime.Now, m_main = "" });
+            int id = (int)bll.select("m_topicmeeting='" + topic + "'").Rows[0][0];
+            bll.update(new Models.T_Meeting { m_statemeeting = held }, id);
+            return id;
+        }
+
         [Fact]
-        public void APendingMeetingIsDeletedWhenChecked()
+        public void AllCheckedMeetingsAreDeletedFromEitherList()
+        {
+            foreach (var list in new[] { new { page = "Meeting.aspx", check = "chk_id", held = false }, new { page = "Meeted.aspx", check = "chk_id2", held = true } })
+            {
+                string first = Topic(), second = Topic();
+                Add(first, list.held);
+                Add(second, list.held);
+
+                var page = Browser.Open(list.page);
+                var after = page.Post("Button1", page.InRow(list.check, first), "", page.InRow(list.check, second), "");
+                Assert.True(after.Shows("alert('删除成功！')"), list.page);
+                Assert.False(after.Shows(first), list.page);
+                Assert.False(after.Shows(second), list.page);
+            }
+        }
+
+        [Fact]
+        public void SavingADetailKeepsTheStateTheUserChose()
         {
             string topic = Topic();
-            new BLL.T_Meeting().insert(new Models.T_Meeting { m_meetingroom = "多功能厅", m_chargedept = "办公室", m_topicmeeting = topic,
-                m_naturemeeting = "培训", m_hostmeeting = "王五", m_starttime = DateTime.Now, m_endtime = DateTime.Now, m_main = "" });
+            int id = Add(topic, false);
+            var detail = Browser.Open("Meet.aspx?index=" + id + " 待开会议");
+            new BLL.T_Meeting().update(new Models.T_Meeting { m_statemeeting = true }, id);
 
-            var pending = Browser.Open("Meeting.aspx");
-            var after = pending.Post("Button1", pending.InRow("chk_id", topic), "");
-            Assert.True(after.Shows("待开会议"));
-            Assert.False(after.Shows(topic));
+            detail.Post("btn");
+            Assert.Equal("False", new BLL.T_Meeting().select("m_autoID=" + id).Rows[0][9].ToString());
         }
     }
 }

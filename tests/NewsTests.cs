@@ -8,15 +8,16 @@ namespace Tests
         [Fact]
         public void NewsPublishedIsListedAndDeletedWhenChecked()
         {
-            string theme = "新闻" + Guid.NewGuid().ToString("N");
-            var published = Browser.Open("新闻管理.aspx").Post("btnAdd", "txtTheme", theme, "txtContent", "下周一放假", "txtPic", "");
-            Assert.True(published.Shows("alert('添加成功')"));
+            string theme = "新闻" + Guid.NewGuid().ToString("N"), other = theme + "续";
+            foreach (string t in new[] { theme, other })
+                Assert.True(Browser.Open("新闻管理.aspx").Post("btnAdd", "txtTheme", t, "txtContent", "下周一放假", "txtPic", "").Shows("alert('添加成功')"));
 
             var list = Browser.Open("新闻删除.aspx");
             Assert.True(list.Shows(">" + theme + "<"));
 
-            var after = list.Post("Button1", list.InRow("chk_id", theme), "");
+            var after = list.Post("Button1", list.InRow("chk_id", theme), "", list.InRow("chk_id", other), "");
             Assert.EndsWith("新闻删除.aspx", Uri.UnescapeDataString(after.Url.AbsolutePath));
+            Assert.True(after.Shows("alert('删除成功！')"));
             Assert.False(after.Shows(theme));
         }
 

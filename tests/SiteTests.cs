@@ -10,9 +10,10 @@ namespace Tests
         {
             string user = "u" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var registered = Browser.Open("Regist.aspx").Post("Btn_Zhuce", "Text_User", user, "Text_Pwd", "mima1");
-            Assert.EndsWith("/Default.aspx", registered.Url.AbsolutePath);
+            Assert.True(registered.Shows("alert('注册成功！');location.href='Default.aspx'"));
+            Assert.NotEqual("mima1", new BLL.Users().select("stu_user='" + user + "'").Rows[0]["stu_pwd"]);
 
-            var loggedIn = registered.Post("bton1", "Text_User", user, "Text_Pwd", "mima1");
+            var loggedIn = Browser.Open("Default.aspx").Post("bton1", "Text_User", user, "Text_Pwd", "mima1");
             Assert.Equal("/main.aspx?user=" + user, loggedIn.Url.PathAndQuery);
 
             var refused = Browser.Open("Default.aspx").Post("bton1", "Text_User", user, "Text_Pwd", "mima2");

@@ -20,7 +20,7 @@ namespace WebApplication1
             {
                 if (Text_User.Text == Holiday.Rows[i][1].ToString())
                 {
-                    if (Text_Pwd.Text == Holiday.Rows[i][2].ToString())
+                    if (BLL.Users.check(Text_Pwd.Text, Holiday.Rows[i][2].ToString()))
                     {
                         Response.Redirect("main.aspx"+"?user="+Text_User.Text);
 

@@ -24,13 +24,16 @@ namespace WebApplication1
                int.TryParse(s[0], out id);
                string s1= "m_autoID= '" + id + " '" ;
                System.Data.DataTable dd = bll.select(s1);
-               if (dd.Rows[0][9].ToString() == "False" || dd.Rows[0][9].ToString() == "false")
+               if (!IsPostBack)
                {
-                   rdb_id1.Checked = true;
-               }
-               else
-               {
-                   rdb_id2.Checked = true;
+                   if (dd.Rows[0][9].ToString() == "False" || dd.Rows[0][9].ToString() == "false")
+                   {
+                       rdb_id1.Checked = true;
+                   }
+                   else
+                   {
+                       rdb_id2.Checked = true;
+                   }
                }
                    this.Repeater1.DataSource = dd;
                    this.Repeater1.DataBind();    

@@ -63,10 +63,10 @@ namespace WebApplication1
                         Response.Write("<script>alert('删除失败！')</script>");
 
                     }
-                        Response.Redirect("Meeted.aspx");
                 }
                
             }
+            GridView1.DataBind();
         }
 
         protected void Button2_Click(object sender, EventArgs e)

@@ -18,13 +18,12 @@ namespace WebApplication1
             Users bll = new Users();
             Models.Users Model1= new Models.Users();
             Model1.stu_user = Text_User.Text;
-            Model1.stu_pwd = Text_Pwd.Text;
+            Model1.stu_pwd = Users.hash(Text_Pwd.Text);
             if (bll.insert(Model1) == true)
             {
                 Text_User.Text = "";
                 Text_Pwd.Text = "";
-                Response.Write("<script>alert('注册成功！')</script>");
-                Response.Redirect("Default.aspx");
+                Response.Write("<script>alert('注册成功！');location.href='Default.aspx'</script>");
             }
             else
             {

@@ -35,9 +35,9 @@ namespace WebApplication1
                     {
                         Response.Write("<script>alert('删除失败！')</script>");
                     }
-                    Response.Redirect("Meeting.aspx");
                 }
             }
+            GridView1.DataBind();
         }
 
         protected void Button2_Click(object sender, EventArgs e)

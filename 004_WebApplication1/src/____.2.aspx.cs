@@ -36,11 +36,11 @@ namespace WebApplication1
                         Response.Write("<script>alert('删除失败！')</script>");
 
                     }
-                        Response.Redirect("新闻删除.aspx");
 
                 }
                
             }
+            GridView1.DataBind();
         }
     }
 }

@@ -35,7 +35,7 @@ namespace WebApplication1
         protected void btnAdd_Click(object sender, EventArgs e)
         {
             string did = Request.QueryString["id"];
-            if (did == "")
+            if (string.IsNullOrEmpty(did))
             {
                 BLL.dept dt = new BLL.dept();
                 Model.dept md = new Model.dept();

@@ -36,7 +36,7 @@ namespace WebApplication1
         protected void btnAdd_Click(object sender, EventArgs e)
         {
             string did = Request.QueryString["tn"];
-            if (did == "")
+            if (string.IsNullOrEmpty(did))
             {
                 BLL.tel td = new BLL.tel();
                 Model.tel md = new Model.tel();
