@@ -59,14 +59,18 @@ namespace Tests
         }
 
         [Fact]
-        public void TheAddPagesOpenedWithoutAKeyAdd()
+        public void TheAddPagesOpenedWithoutAKeyAddAndReportAKeyTaken()
         {
             string key = Guid.NewGuid().ToString("N").Substring(0, 6);
-            Assert.True(Browser.Open("添加修改部门.aspx").Post("btnAdd", "txtNum", key, "txtNam", "后勤部", "txtInfo", "").Shows("添加成功"));
+            var page = Browser.Open("添加修改部门.aspx");
+            Assert.True(page.Post("btnAdd", "txtNum", key, "txtNam", "后勤部", "txtInfo", "").Shows("添加成功"));
             Assert.Equal(1, new BLL.dept().select("deptid='" + key + "'").Rows.Count);
+            Assert.True(page.Post("btnAdd", "txtNum", key, "txtNam", "后勤部", "txtInfo", "").Shows("添加失败"));
 
-            Assert.True(Browser.Open("添加修改通讯录.aspx").Post("btnAdd", "txtName", key, "txtMember", "后勤", "txtDepart", "办公室", "txtInfro", "").Shows("添加成功"));
+            page = Browser.Open("添加修改通讯录.aspx");
+            Assert.True(page.Post("btnAdd", "txtName", key, "txtMember", "后勤", "txtDepart", "办公室", "txtInfro", "").Shows("添加成功"));
             Assert.Equal(1, new BLL.tel().select("txname='" + key + "'").Rows.Count);
+            Assert.True(page.Post("btnAdd", "txtName", key, "txtMember", "后勤", "txtDepart", "办公室", "txtInfro", "").Shows("添加失败"));
         }
 
         [Fact]

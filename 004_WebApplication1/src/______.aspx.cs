@@ -42,8 +42,10 @@ namespace WebApplication1
                 md.deptid = txtNum.Text;
                 md.deptname = txtNam.Text;
                 md.deptintro = txtInfo.Text;
-                dt.insert(md);
-                Response.Write("<script>alert('添加成功')</script>");
+                if (dt.insert(md))
+                    Response.Write("<script>alert('添加成功')</script>");
+                else
+                    Response.Write("<script>alert('添加失败')</script>");
 
             }
             else
@@ -53,8 +55,10 @@ namespace WebApplication1
                 md.deptid = txtNum.Text;
                 md.deptname = txtNam.Text;
                 md.deptintro = txtInfo.Text;
-                dt.update(md,did);
-                Response.Write("<script>alert('修改成功')</script>");
+                if (dt.update(md,did))
+                    Response.Write("<script>alert('修改成功')</script>");
+                else
+                    Response.Write("<script>alert('修改失败')</script>");
 
             }
         }

@@ -44,8 +44,10 @@ namespace WebApplication1
                 md.txmember = txtMember.Text;
                 md.txuser = txtDepart.Text;
                 md.txintro = txtInfro.Text;
-                td.insert(md);
-                Response.Write("<script>alert('添加成功')</script>");
+                if (td.insert(md))
+                    Response.Write("<script>alert('添加成功')</script>");
+                else
+                    Response.Write("<script>alert('添加失败')</script>");
 
             }
             else
@@ -56,8 +58,10 @@ namespace WebApplication1
                 md.txmember = txtMember.Text;
                 md.txuser = txtDepart.Text;
                 md.txintro = txtInfro.Text;
-                td.update(md, did);
-                Response.Write("<script>alert('修改成功')</script>");
+                if (td.update(md, did))
+                    Response.Write("<script>alert('修改成功')</script>");
+                else
+                    Response.Write("<script>alert('修改失败')</script>");
 
             }
         }
