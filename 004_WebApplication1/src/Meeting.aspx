@@ -1,4 +1,4 @@
-<%@ Page Title="待开会议" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="WebForm30.aspx.cs" Inherits="WebApplication1.Meeting" %>
+<%@ Page Title="待开会议" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="Meeting.aspx.cs" Inherits="WebApplication1.Meeting" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server"></asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <h2>待开会议</h2>

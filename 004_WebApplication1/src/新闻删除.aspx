@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="____.2.aspx.cs" Inherits="WebApplication1.新闻删除" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="新闻删除.aspx.cs" Inherits="WebApplication1.新闻删除" %>
 <!DOCTYPE html>
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="____.aspx.cs" Inherits="WebApplication1.新闻管理" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="新闻管理.aspx.cs" Inherits="WebApplication1.新闻管理" %>
 <!DOCTYPE html>
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Title="添加修改通讯录" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="_______.aspx.cs" Inherits="WebApplication1.添加修改通讯录" %>
+<%@ Page Title="添加修改通讯录" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="添加修改通讯录.aspx.cs" Inherits="WebApplication1.添加修改通讯录" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server"></asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <h2>添加修改通讯录</h2>

@@ -1,4 +1,4 @@
-<%@ Page Title="通讯录" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="___.aspx.cs" Inherits="WebApplication1.通讯录" %>
+<%@ Page Title="通讯录" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="通讯录.aspx.cs" Inherits="WebApplication1.通讯录" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server"></asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <h2>通讯录</h2>
