@@ -40,7 +40,7 @@ namespace Tests
 
             Assert.False(bll.insert(dept));
             Assert.Equal(ConnectionState.Closed, SQLHelper.conn.State);
-            Assert.Null(new BLL.Class1().select("no_such_column='x'"));
+            Assert.Null(new BLL.CarManager().select("no_such_column='x'"));
             Assert.Equal(ConnectionState.Closed, SQLHelper.conn.State);
 
             string bad = "select * from T_NoSuchTable";

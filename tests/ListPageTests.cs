@@ -83,7 +83,7 @@ namespace Tests
             Assert.Equal(0, new BLL.worker().select("username='" + name + "'").Tables[0].Rows.Count);
 
             Assert.True(Browser.Open("cars.aspx?m=添加").Post("btnLogin", "Textid", "", "Textpp", name, "Textdr", "赵六").Shows("alert('车牌号不能空')"));
-            Assert.Equal(0, new BLL.Class1().select("c_cartype='" + name + "'").Tables[0].Rows.Count);
+            Assert.Equal(0, new BLL.CarManager().select("c_cartype='" + name + "'").Tables[0].Rows.Count);
         }
     }
 }

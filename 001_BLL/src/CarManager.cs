@@ -3,7 +3,7 @@ using model;
 using DAL;
 namespace BLL
 {
-    public class Class1
+    public class CarManager
     {
         private DAL.cars c = new DAL.cars();
         public DataSet select(string strWhere)

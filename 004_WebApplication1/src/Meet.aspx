@@ -1,4 +1,4 @@
-<%@ Page Title="会议详情" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="Meet.aspx.cs" Inherits="WebApplication1.WebForm2" %>
+<%@ Page Title="会议详情" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="Meet.aspx.cs" Inherits="WebApplication1.Meet" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server"></asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <h2>会议详情</h2>

@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 
 namespace WebApplication1
 {
-    public partial class WebForm2 : System.Web.UI.Page
+    public partial class Meet : System.Web.UI.Page
     {
         public string[] s;
         protected void Page_Load(object sender, EventArgs e)

@@ -1,6 +1,6 @@
 namespace WebApplication1
 {
-    public partial class WebForm2
+    public partial class Meet
     {
         protected global::System.Web.UI.WebControls.Repeater Repeater1;
         protected global::System.Web.UI.WebControls.RadioButton rdb_id1;

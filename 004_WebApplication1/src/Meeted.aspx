@@ -1,4 +1,4 @@
-<%@ Page Title="已开会议" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="Meeted.aspx.cs" Inherits="WebApplication1.Meeteed" %>
+<%@ Page Title="已开会议" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="Meeted.aspx.cs" Inherits="WebApplication1.Meeted" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server"></asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <h2>已开会议</h2>

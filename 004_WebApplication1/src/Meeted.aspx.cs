@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 
 namespace WebApplication1
 {
-    public partial class Meeteed : System.Web.UI.Page
+    public partial class Meeted : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -1,6 +1,6 @@
 namespace WebApplication1
 {
-    public partial class Meeteed
+    public partial class Meeted
     {
         protected global::System.Web.UI.WebControls.GridView GridView1;
         protected global::System.Web.UI.WebControls.SqlDataSource SqlDataSource1;

@@ -7,7 +7,7 @@ namespace WebApplication1
 {
     public partial class cars : System.Web.UI.Page
     {
-        BLL.Class1 bc = new BLL.Class1();
+        BLL.CarManager bc = new BLL.CarManager();
         model.car mc = new model.car();
         bool f = false;
         protected void Page_Load(object sender, EventArgs e)

@@ -21,7 +21,7 @@ namespace WebApplication1
         }
         public void bind()
         {
-            BLL.Class1 bw = new BLL.Class1();
+            BLL.CarManager bw = new BLL.CarManager();
             gvwDep.DataSource = bw.select("");
             gvwDep.DataKeyNames = new string[] { "c_carID" };
             gvwDep.DataBind();
@@ -46,7 +46,7 @@ namespace WebApplication1
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            BLL.Class1 bw = new BLL.Class1();
+            BLL.CarManager bw = new BLL.CarManager();
 
 
             if (TextBox2.Text != "")
@@ -75,7 +75,7 @@ namespace WebApplication1
 
         protected void gvwDep_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
-            BLL.Class1 bw = new BLL.Class1();
+            BLL.CarManager bw = new BLL.CarManager();
             if (bw.delete(gvwDep.DataKeys[e.RowIndex].Value.ToString()))
             {
                 Response.Write("<script>alert(' 删除成功')</script>");

@@ -1,4 +1,4 @@
-<%@ Page Title="部门管理" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="部门管理.aspx.cs" Inherits="WebApplication1.WebForm1" %>
+<%@ Page Title="部门管理" Language="C#" MasterPageFile="~/模板1.Master" AutoEventWireup="true" CodeBehind="部门管理.aspx.cs" Inherits="WebApplication1.部门管理" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server"></asp:Content>
 <asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
         <h2>部门管理</h2>

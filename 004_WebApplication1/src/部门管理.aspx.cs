@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 
 namespace WebApplication1
 {
-    public partial class WebForm1 : System.Web.UI.Page
+    public partial class 部门管理 : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -1,6 +1,6 @@
 namespace WebApplication1
 {
-    public partial class WebForm1
+    public partial class 部门管理
     {
         protected global::System.Web.UI.WebControls.TextBox TextBox2;
         protected global::System.Web.UI.WebControls.Button Button1;
