@@ -10,9 +10,9 @@ namespace BLL
         {
             return c.select(strWhere);
         }
-        public bool insercar(model.car mc)
+        public bool insert(model.car mc)
         {
-            return c.insercar(mc);
+            return c.insert(mc);
         }
         public bool update(model.car mc, string oldcarid)
         {

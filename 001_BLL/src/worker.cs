@@ -10,9 +10,9 @@ namespace BLL
         {
             return dw.select(strWhere);
         }
-        public bool inserus(model.worker mw)
+        public bool insert(model.worker mw)
         {
-            return dw.inserus(mw);
+            return dw.insert(mw);
         }
         public bool update(model.worker mw, string olduserid)
         {

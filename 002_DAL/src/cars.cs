@@ -9,7 +9,7 @@ namespace DAL
 {
     public class cars
     {
-        public bool insercar(model.car mc)
+        public bool insert(model.car mc)
         {
             string sql = "insert into T_Car values (@c_carID,@c_cartype,@c_driver,@c_stau)";
             List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();

@@ -9,7 +9,7 @@ namespace DAL
     public class worker
     {
         model.worker mw = new model.worker();
-        public bool inserus(model.worker mw)
+        public bool insert(model.worker mw)
         {
             string sql = "insert into T_YuangongXinxi values (@userid,@username,@usersex,@userbirthday,@userzhiwei,@userschool,@usertel)";
             List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();

@@ -50,7 +50,7 @@ namespace WebApplication1
                                   mw.userzhiwei = userzhiwei.Text;
                                   mw.userschool = userschool.Text;
                                   mw.usertel = usertel.Text;
-                                  f = bw.inserus(mw);
+                                  f = bw.insert(mw);
                                   if (f)
                                   {
                                       Response.Write("<script>alert(' 添加成功')</script>");

@@ -44,7 +44,7 @@ namespace WebApplication1
                               mc.c_cartype = Textpp.Text;
                               mc.c_driver = Textdr.Text;
                               mc.c_stau = zhuangtai.Text;
-                              f = bc.insercar(mc);
+                              f = bc.insert(mc);
                               if (f)
                               {
                                   Response.Write("<script>alert(' 添加成功')</script>");
