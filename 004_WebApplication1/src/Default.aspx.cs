@@ -15,12 +15,12 @@ namespace WebApplication1
         protected void Btn_Login_Click(object sender, EventArgs e)
         {
             BLL.Users user = new BLL.Users();
-            System.Data.DataTable Holiday = user.select("");
-            for (int i = 0; i < Holiday.Rows.Count; i++)
+            System.Data.DataTable users = user.select("");
+            for (int i = 0; i < users.Rows.Count; i++)
             {
-                if (Text_User.Text == Holiday.Rows[i][1].ToString())
+                if (Text_User.Text == users.Rows[i][1].ToString())
                 {
-                    if (BLL.Users.check(Text_Pwd.Text, Holiday.Rows[i][2].ToString()))
+                    if (BLL.Users.check(Text_Pwd.Text, users.Rows[i][2].ToString()))
                     {
                         Response.Redirect("main.aspx"+"?user="+Text_User.Text);
 

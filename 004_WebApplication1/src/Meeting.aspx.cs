@@ -25,9 +25,9 @@ namespace WebApplication1
                 CheckBox cb = (CheckBox)uc;
                 if (cb.Checked == true)
                 {
-                    System.Web.UI.WebControls.TableCellCollection stringValues = gvr.Cells;
+                    System.Web.UI.WebControls.TableCellCollection tc = gvr.Cells;
                     BLL.T_Meeting bll = new BLL.T_Meeting();
-                    if (bll.delete(stringValues[0].Text))
+                    if (bll.delete(tc[0].Text))
                     {
                         Response.Write("<script>alert('删除成功！')</script>");
                     }
@@ -56,9 +56,9 @@ namespace WebApplication1
                 CheckBox cb = (CheckBox)uc;
                 if (cb.Checked == true)
                 {
-                    System.Web.UI.WebControls.TableCellCollection stringValues = gvr.Cells;
+                    System.Web.UI.WebControls.TableCellCollection tc = gvr.Cells;
 
-                    s2 = stringValues[0].Text;
+                    s2 = tc[0].Text;
                     s1++;
                 }
 

@@ -21,8 +21,8 @@ namespace WebApplication1
         }
         public void bind()
         {
-            BLL.CarManager bw = new BLL.CarManager();
-            gvwDep.DataSource = bw.select("");
+            BLL.CarManager bc = new BLL.CarManager();
+            gvwDep.DataSource = bc.select("");
             gvwDep.DataKeyNames = new string[] { "c_carID" };
             gvwDep.DataBind();
         }
@@ -46,18 +46,18 @@ namespace WebApplication1
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            BLL.CarManager bw = new BLL.CarManager();
+            BLL.CarManager bc = new BLL.CarManager();
 
 
             if (TextBox2.Text != "")
             {
-                System.Data.DataSet ds = bw.select("c_carID='" + TextBox2.Text.Replace("'", "''") + "'");
+                System.Data.DataSet ds = bc.select("c_carID='" + TextBox2.Text.Replace("'", "''") + "'");
 
                 try
                 {
                     if (ds.Tables[0].Rows[0].ToString() != "")
                     {
-                        gvwDep.DataSource = bw.select("c_carID='" + TextBox2.Text.Replace("'", "''") + "'");
+                        gvwDep.DataSource = bc.select("c_carID='" + TextBox2.Text.Replace("'", "''") + "'");
                         gvwDep.DataKeyNames = new string[] { "c_carID" };
                         gvwDep.DataBind();
                         Response.Write(ds.Tables[0].ToString());
@@ -75,8 +75,8 @@ namespace WebApplication1
 
         protected void gvwDep_RowDeleting(object sender, GridViewDeleteEventArgs e)
         {
-            BLL.CarManager bw = new BLL.CarManager();
-            if (bw.delete(gvwDep.DataKeys[e.RowIndex].Value.ToString()))
+            BLL.CarManager bc = new BLL.CarManager();
+            if (bc.delete(gvwDep.DataKeys[e.RowIndex].Value.ToString()))
             {
                 Response.Write("<script>alert(' 删除成功')</script>");
                 bind();

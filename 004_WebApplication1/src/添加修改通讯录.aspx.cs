@@ -35,8 +35,8 @@ namespace WebApplication1
 
         protected void btnAdd_Click(object sender, EventArgs e)
         {
-            string did = Request.QueryString["tn"];
-            if (string.IsNullOrEmpty(did))
+            string tn = Request.QueryString["tn"];
+            if (string.IsNullOrEmpty(tn))
             {
                 BLL.tel td = new BLL.tel();
                 Model.tel md = new Model.tel();
@@ -58,7 +58,7 @@ namespace WebApplication1
                 md.txmember = txtMember.Text;
                 md.txuser = txtDepart.Text;
                 md.txintro = txtInfro.Text;
-                if (td.update(md, did))
+                if (td.update(md, tn))
                     Response.Write("<script>alert('修改成功')</script>");
                 else
                     Response.Write("<script>alert('修改失败')</script>");
