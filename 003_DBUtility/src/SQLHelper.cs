@@ -46,7 +46,7 @@ namespace DBUtility
             { 
                 // Only the message is kept. Callers always receive a plain System.Exception,
                 // without the original type (such as SqlException) or its inner exception.
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return conn; 
@@ -93,7 +93,7 @@ namespace DBUtility
             catch(Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return DS; 
@@ -120,7 +120,7 @@ namespace DBUtility
             catch(Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return DS; 
@@ -146,7 +146,7 @@ namespace DBUtility
             catch (Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             // This indexing is outside the try, so a command that returns no result set raises an
@@ -178,7 +178,7 @@ namespace DBUtility
             catch (Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             // If the procedure or statement yields no result set, this throws outside the try, as
@@ -207,7 +207,7 @@ namespace DBUtility
             catch (Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString());
+                throw new Exception(ex.Message);
             }
 
             return result; 
@@ -238,7 +238,7 @@ namespace DBUtility
             catch (Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return result; 
@@ -264,7 +264,7 @@ namespace DBUtility
             catch (Exception ex) 
             {
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return SDR; 
@@ -293,7 +293,7 @@ namespace DBUtility
             catch (Exception ex) 
             {
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return SDR; 
@@ -319,7 +319,7 @@ namespace DBUtility
             catch(Exception ex) 
             {
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             }
 
             return result; 
@@ -349,7 +349,7 @@ namespace DBUtility
             catch(Exception ex) 
             { 
                 if (conn != null) conn.Close(); 
-                throw new Exception(ex.Message.ToString()); 
+                throw new Exception(ex.Message); 
             } 
             return result; 
         }

@@ -12,7 +12,7 @@ namespace WebApplication1
         {
            string aa=   Request.Params["index"];
            s = aa.Split(' ');
-           if (s[1].ToString() == "已开会议")
+           if (s[1] == "已开会议")
            {
                this.rdb_id1.Enabled = false;
            }
@@ -47,8 +47,8 @@ namespace WebApplication1
                 Models.T_Meeting ss = new Models.T_Meeting();
                 ss.m_statemeeting = true;
 
-                bll.update(ss, int.Parse(s[0].ToString()));
-                if (s[1].ToString() == "已开会议")
+                bll.update(ss, int.Parse(s[0]));
+                if (s[1] == "已开会议")
                 {
                     Response.Redirect("Meeted.aspx");
                 }
@@ -63,8 +63,8 @@ namespace WebApplication1
                 Models.T_Meeting ss = new Models.T_Meeting();
                 ss.m_statemeeting = false;
 
-                bll.update(ss, int.Parse(s[0].ToString()));
-                if (s[1].ToString() == "已开会议")
+                bll.update(ss, int.Parse(s[0]));
+                if (s[1] == "已开会议")
                 {
                     Response.Redirect("Meeted.aspx");
                 }

@@ -13,15 +13,15 @@ namespace WebApplication1
             {
                 Label1.Text = DateTime.Now.Year.ToString();
                 Label2.Text = DateTime.Now.Year.ToString();
-                DropDownList5.SelectedIndex = int.Parse(DateTime.Now.Month.ToString());
-                DropDownList6.SelectedIndex = int.Parse(DateTime.Now.Day.ToString());
-                DropDownList10.SelectedIndex = int.Parse(DateTime.Now.Month.ToString());
-                DropDownList11.SelectedIndex = int.Parse(DateTime.Now.Day.ToString());
+                DropDownList5.SelectedIndex = DateTime.Now.Month;
+                DropDownList6.SelectedIndex = DateTime.Now.Day;
+                DropDownList10.SelectedIndex = DateTime.Now.Month;
+                DropDownList11.SelectedIndex = DateTime.Now.Day;
 
-                DropDownList12.SelectedIndex = int.Parse(DateTime.Now.Hour.ToString());
-                DropDownList13.SelectedIndex = int.Parse(DateTime.Now.Minute.ToString());
-                DropDownList14.SelectedIndex = int.Parse(DateTime.Now.Hour.ToString());
-                DropDownList15.SelectedIndex = int.Parse(DateTime.Now.Minute.ToString());
+                DropDownList12.SelectedIndex = DateTime.Now.Hour;
+                DropDownList13.SelectedIndex = DateTime.Now.Minute;
+                DropDownList14.SelectedIndex = DateTime.Now.Hour;
+                DropDownList15.SelectedIndex = DateTime.Now.Minute;
             }
         }
 
@@ -78,14 +78,14 @@ namespace WebApplication1
             this.DropDownList1.SelectedIndex = 0;
             this.DropDownList2.SelectedIndex = 0;
             this.DropDownList3.SelectedIndex = 0;
-            DropDownList5.SelectedIndex = int.Parse(DateTime.Now.Month.ToString());
-            DropDownList6.SelectedIndex = int.Parse(DateTime.Now.Day.ToString());
-            DropDownList10.SelectedIndex = int.Parse(DateTime.Now.Month.ToString());
-            DropDownList11.SelectedIndex = int.Parse(DateTime.Now.Day.ToString());
-            DropDownList12.SelectedIndex = int.Parse(DateTime.Now.Hour.ToString());
-            DropDownList13.SelectedIndex = int.Parse(DateTime.Now.Minute.ToString());
-            DropDownList14.SelectedIndex = int.Parse(DateTime.Now.Hour.ToString());
-            DropDownList15.SelectedIndex = int.Parse(DateTime.Now.Minute.ToString());
+            DropDownList5.SelectedIndex = DateTime.Now.Month;
+            DropDownList6.SelectedIndex = DateTime.Now.Day;
+            DropDownList10.SelectedIndex = DateTime.Now.Month;
+            DropDownList11.SelectedIndex = DateTime.Now.Day;
+            DropDownList12.SelectedIndex = DateTime.Now.Hour;
+            DropDownList13.SelectedIndex = DateTime.Now.Minute;
+            DropDownList14.SelectedIndex = DateTime.Now.Hour;
+            DropDownList15.SelectedIndex = DateTime.Now.Minute;
         }
     }
 }
