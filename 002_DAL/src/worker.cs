@@ -8,7 +8,6 @@ namespace DAL
 {
     public class worker
     {
-        model.worker mw = new model.worker();
         public bool insert(model.worker mw)
         {
             string sql = "insert into T_YuangongXinxi values (@userid,@username,@usersex,@userbirthday,@userzhiwei,@userschool,@usertel)";

@@ -133,7 +133,6 @@ namespace DBUtility
         /// <returns></returns> 
         public static System.Data.DataTable GetDataTable(string cmdText) 
         {
-            System.Data.DataTable dt = new System.Data.DataTable(); 
             System.Data.DataSet DS = new System.Data.DataSet(); 
             try 
             { 
@@ -164,7 +163,6 @@ namespace DBUtility
         public static System.Data.DataTable GetDataTable(string cmdText, CommandType cmdType, System.Data.SqlClient.SqlParameter[] cmdParms) 
         {
             System.Data.DataSet DS = new System.Data.DataSet(); 
-            System.Data.DataTable DT = new System.Data.DataTable(); 
             try 
             { 
                 Init(); 

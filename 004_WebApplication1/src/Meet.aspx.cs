@@ -10,8 +10,7 @@ namespace WebApplication1
         public string[] s;
         protected void Page_Load(object sender, EventArgs e)
         {
-           string aa=   Request.Params["index"];
-           s = aa.Split(' ');
+           s = Request.Params["index"].Split(' ');
            if (s[1] == "已开会议")
            {
                this.rdb_id1.Enabled = false;

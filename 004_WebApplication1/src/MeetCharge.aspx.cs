@@ -42,18 +42,14 @@ namespace WebApplication1
             model.m_main = this.TextBox3.Text;//会议概要
             string s11;
             string s22;
-            DateTime s33;
-            DateTime s44;
 
             s11 = Label2.Text + "年" + this.DropDownList5.SelectedItem.Text + "月" + this.DropDownList6.SelectedItem.Text + "日" + this.DropDownList12.SelectedItem.Text + "时" + this.DropDownList13.SelectedItem.Text + "分";
             s22 = Label1.Text + "年" + this.DropDownList10.SelectedItem.Text + "月" + this.DropDownList11.SelectedItem.Text + "日" + this.DropDownList14.SelectedItem.Text + "时" + this.DropDownList15.SelectedItem.Text + "分";
-            s33 = Convert.ToDateTime(s11);
-            s44 = Convert.ToDateTime(s22);
 
 
 
-            model.m_starttime = s33;
-            model.m_endtime = s44;
+            model.m_starttime = Convert.ToDateTime(s11);
+            model.m_endtime = Convert.ToDateTime(s22);
 
             model.m_statemeeting = false;
             model.m_isdel = false;

@@ -22,8 +22,6 @@ namespace WebApplication1
             if (!string.IsNullOrEmpty(tn))
             {
                 BLL.tel td = new BLL.tel();
-                Model.tel md = new Model.tel();
-
                 System.Data.DataTable tbl = td.select("txname='" + tn.Replace("'", "''") + "'");
                 txtName.Text = tbl.Rows[0]["txname"].ToString();
                 txtMember.Text = tbl.Rows[0]["txmember"].ToString();

@@ -22,8 +22,6 @@ namespace WebApplication1
             if (!string.IsNullOrEmpty(did))
             {
                 BLL.dept dt=new BLL.dept();
-                Model.dept md = new Model.dept();
-
                 System.Data.DataTable tbl = dt.select("deptid='"+did.Replace("'", "''")+"'");
                 txtNum.Text = tbl.Rows[0]["deptid"].ToString();
                 txtNam.Text = tbl.Rows[0]["deptname"].ToString();
