@@ -5,12 +5,12 @@
 set -euo pipefail
 repo=$(cd "$(dirname "$0")/.." && pwd)
 run=${OA_RUN:-/tmp/oa-site}
-site=$repo/004_WebApplication1/src
+site=$repo/WebApplication1
 "$repo/host/stop.sh"
 mkdir -p "$run"
 dotnet build "$repo/OA.slnx" -nologo -v q > "$run/build.log" || { cat "$run/build.log"; exit 1; }
 export LANG=C.UTF-8
-nohup dotnet "$repo/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" 1433 "${1:-$run/oa.db}" "$repo/003_DBUtility/schema.sql" \
+nohup dotnet "$repo/stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll" 1433 "${1:-$run/oa.db}" "$repo/DBUtility/schema.sql" \
     > "$run/sqlserver.log" 2>&1 &
 echo $! > "$run/sqlserver.pid"
 nohup fastcgi-mono-server4 --applications=/:"$site" --socket=tcp:127.0.0.1:9000 --printlog --loglevels=Standard \
