@@ -11,14 +11,14 @@ namespace BLL
             return dt.insert(mt);
         }
 
-        public bool update(Model.tel mt, string oldmt)
+        public bool update(Model.tel mt, string oldtxname)
         {
-            return dt.update(mt, oldmt);
+            return dt.update(mt, oldtxname);
         }
 
-        public bool delete(string mt)
+        public bool delete(string txname)
         {
-            return dt.delete(mt);
+            return dt.delete(txname);
         }
 
         public DataTable select(string strWhere)

@@ -16,9 +16,9 @@ namespace BLL
             return depp.update(ddep, olddept);
         }
 
-        public bool delete(string ddep)
+        public bool delete(string deptid)
         {
-            return depp.delete(ddep);
+            return depp.delete(deptid);
         }
         public DataTable select(string strWhere)
         {

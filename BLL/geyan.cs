@@ -12,9 +12,9 @@ namespace BLL
             return gy.insert(mg);
         }
 
-        public bool delete(string mg)
+        public bool delete(string a_ID)
         {
-            return gy.delete(mg);
+            return gy.delete(a_ID);
         }
 
 

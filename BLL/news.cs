@@ -11,9 +11,9 @@ namespace BLL
            return dn.insert(neww);
        }
 
-       public bool delete(string neww)
+       public bool delete(string n_noticid)
        {
-           return dn.delete(neww);
+           return dn.delete(n_noticid);
        }
 
        public DataTable select(string strWhere)

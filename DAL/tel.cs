@@ -5,25 +5,25 @@ namespace DAL
 {
     public class tel
     {
-        public bool insert(Model.tel Dep)
+        public bool insert(Model.tel mt)
         {
             string sql = "insert into T_Tel  values (@txname,@txmember,@txuser,@txintro)";
             List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", Dep.txname));
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txmember", Dep.txmember));
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txuser", Dep.txuser));
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txintro", Dep.txintro));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", mt.txname));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txmember", mt.txmember));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txuser", mt.txuser));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txintro", mt.txintro));
             return DBUtility.SQLHelper.Execute(sql, lt);
         }
 
-        public bool update(Model.tel Dep, string oldtxname)
+        public bool update(Model.tel mt, string oldtxname)
         {
             string sql = "update T_Tel set txname=@txname,txmember=@txmember,txuser=@txuser,txintro=@txintro where txname=@oldtxname";
             List<System.Data.SqlClient.SqlParameter> lt = new List<System.Data.SqlClient.SqlParameter>();
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", Dep.txname));
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txmember", Dep.txmember));
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txuser", Dep.txuser));
-            lt.Add(new System.Data.SqlClient.SqlParameter("@txintro", Dep.txintro));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txname", mt.txname));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txmember", mt.txmember));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txuser", mt.txuser));
+            lt.Add(new System.Data.SqlClient.SqlParameter("@txintro", mt.txintro));
             lt.Add(new System.Data.SqlClient.SqlParameter("@oldtxname", oldtxname));
             return DBUtility.SQLHelper.Execute(sql, lt);
         }
